@@ -1,0 +1,54 @@
+using System;
+using Genesis_ROM_Patcher;
+using Xunit;
+
+public class GameGenieTests
+{
+    [Fact]
+    public void DecodesLetterCodeInEitherCase()
+    {
+        foreach (var text in new[] { "SCRA-BJX0", "scra-bjx0" })
+        {
+            var code = new GameGenie(text);
+            Assert.Equal(0x009C76u, code.Address);
+            Assert.Equal(0x5478, code.Value);
+            Assert.Equal(CodeType.RomPatch, code.Type);
+        }
+    }
+
+    [Fact]
+    public void ReadsRawCodeAndRefusesAddressOutOfRange()
+    {
+        var code = new GameGenie("009C76:5478");
+        Assert.Equal(0x009C76u, code.Address);
+        Assert.Equal(0x5478, code.Value);
+
+        var e = Assert.Throws<Exception>(() => new GameGenie("EAF2F5:0000"));
+        Assert.Equal("Address out of range.", e.Message);
+    }
+
+    [Fact]
+    public void WritesBothFormsAndRefusesAddressOutOfRange()
+    {
+        var code = new GameGenie(0x009C76, 0x6002);
+        Assert.Equal("ALRA-AA50", code.ToString());
+        Assert.Equal("009C76:6002", code.ToString(false));
+
+        Assert.Throws<Exception>(() => new GameGenie(0xEAF2F5, 0));
+    }
+
+    [Fact]
+    public void ConvertsImplicitlyToAndFromString()
+    {
+        GameGenie code = "SCRA-BJX0";
+        string text = code;
+        Assert.Equal("SCRA-BJX0", text);
+    }
+
+    [Fact]
+    public void RefusesTextInNeitherForm()
+    {
+        Assert.Throws<FormatException>(() => new GameGenie(""));
+        Assert.Throws<FormatException>(() => new GameGenie("hello"));
+    }
+}
