@@ -7,7 +7,7 @@ public class GameGenieTests
     [Fact]
     public void DecodesLetterCodeInEitherCase()
     {
-        foreach (var text in new[] { "SCRA-BJX0", "scra-bjx0" })
+        foreach (var text in new[] { "SCRA-BJX0", "scra-bjx0", " SCRA-BJX0" })
         {
             var code = new GameGenie(text);
             Assert.Equal(0x009C76u, code.Address);
@@ -19,9 +19,12 @@ public class GameGenieTests
     [Fact]
     public void ReadsRawCodeAndRefusesAddressOutOfRange()
     {
-        var code = new GameGenie("009C76:5478");
-        Assert.Equal(0x009C76u, code.Address);
-        Assert.Equal(0x5478, code.Value);
+        foreach (var text in new[] { "009C76:5478", "ABCDE009C76:5478" })
+        {
+            var code = new GameGenie(text);
+            Assert.Equal(0x009C76u, code.Address);
+            Assert.Equal(0x5478, code.Value);
+        }
 
         var e = Assert.Throws<Exception>(() => new GameGenie("EAF2F5:0000"));
         Assert.Equal("Address out of range.", e.Message);

@@ -32,7 +32,7 @@ namespace Genesis_ROM_Patcher
             {
                 Type = CodeType.RomPatch;
 
-                var s = value.Replace("-", "");
+                var s = EncryptedFormat.Match(value).Value.Replace("-", "");
 
                 long k = 0;
                 for (var i = 0; i < 8; i++)
@@ -49,9 +49,10 @@ namespace Genesis_ROM_Patcher
             }
             else if (DecryptedFormat.IsMatch(value))
             {
-                var address = uint.Parse(value.Substring(0, 6), System.Globalization.NumberStyles.AllowHexSpecifier);
+                var s = DecryptedFormat.Match(value).Value;
+                var address = uint.Parse(s.Substring(0, 6), System.Globalization.NumberStyles.AllowHexSpecifier);
                 // Index 6 holds the colon.
-                var code = ushort.Parse(value.Substring(7, 4), System.Globalization.NumberStyles.AllowHexSpecifier);
+                var code = ushort.Parse(s.Substring(7, 4), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 if (address < 0 || address > 0xEAF2F4)
                     throw new Exception("Address out of range.");
