@@ -17,7 +17,7 @@ public class GameGenieTests
     }
 
     [Fact]
-    public void ReadsRawCodeAndRefusesAddressOutOfRange()
+    public void ReadsRawCode()
     {
         foreach (var text in new[] { "009C76:5478", "ABCDE009C76:5478" })
         {
@@ -25,9 +25,6 @@ public class GameGenieTests
             Assert.Equal(0x009C76u, code.Address);
             Assert.Equal(0x5478, code.Value);
         }
-
-        var e = Assert.Throws<Exception>(() => new GameGenie("EAF2F5:0000"));
-        Assert.Equal("Address out of range.", e.Message);
     }
 
     [Fact]
@@ -37,7 +34,7 @@ public class GameGenieTests
         Assert.Equal("ALRA-AA50", code.ToString());
         Assert.Equal("009C76:6002", code.ToString(false));
 
-        Assert.Throws<Exception>(() => new GameGenie(0xEAF2F5, 0));
+        Assert.Throws<Exception>(() => new GameGenie(0x1000000, 0));
     }
 
     [Fact]

@@ -54,7 +54,7 @@ namespace Genesis_ROM_Patcher
                 // Index 6 holds the colon.
                 var code = ushort.Parse(s.Substring(7, 4), System.Globalization.NumberStyles.AllowHexSpecifier);
 
-                if (address < 0 || address > 0xEAF2F4)
+                if (address < 0 || address > 0xFFFFFF)
                     throw new Exception("Address out of range.");
 
                 Type = CodeType.RomPatch;
@@ -69,7 +69,7 @@ namespace Genesis_ROM_Patcher
 
         public GameGenie(uint address, ushort value)
         {
-            if (address < 0 || address > 0xEAF2F4)
+            if (address < 0 || address > 0xFFFFFF)
                 throw new Exception("This code is out of range for GameGenie.");
 
             Type = CodeType.RomPatch;
